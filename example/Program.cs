@@ -10,5 +10,5 @@ var logger = new LoggerConfiguration()
 
 logger.Information("Plugin {Name} started, version {Version}", Consts.PluginName, Consts.ReleaseVersion);
 logger.Warning("Order total {Total} is above the limit", 1234.5m);
-logger.Debug("Debug events reach the host log as warnings");
+logger.Debug("Debug events reach the host log as info");
 logger.Error(new InvalidOperationException("Printer not ready"), "Receipt was not printed");

@@ -44,24 +44,25 @@ namespace Plugin.Extension.Tests
         }
 
         [Theory]
-        [InlineData(LogEventLevel.Verbose, "WARN")]
-        [InlineData(LogEventLevel.Debug, "WARN")]
+        [InlineData(LogEventLevel.Verbose, "INFO")]
+        [InlineData(LogEventLevel.Debug, "INFO")]
         [InlineData(LogEventLevel.Information, "INFO")]
         [InlineData(LogEventLevel.Warning, "WARN")]
         [InlineData(LogEventLevel.Error, "ERROR")]
-        [InlineData(LogEventLevel.Fatal, "WARN")]
+        [InlineData(LogEventLevel.Fatal, "ERROR")]
         public void EachLevelLandsOnItsLogCall(LogEventLevel level, string logCall)
         {
             Assert.Equal(logCall + " message" + Environment.NewLine, Log(logger => logger.Write(level, "message")));
         }
 
         [Fact]
-        public void OnlyAnErrorPassesItsExceptionOn()
+        public void OnlyErrorAndFatalPassTheirExceptionOn()
         {
             var exception = new InvalidOperationException("Printer not ready");
 
             Assert.Contains(exception.ToString(), Log(logger => logger.Error(exception, "message")));
-            Assert.Equal("WARN message" + Environment.NewLine, Log(logger => logger.Fatal(exception, "message")));
+            Assert.Contains(exception.ToString(), Log(logger => logger.Fatal(exception, "message")));
+            Assert.Equal("WARN message" + Environment.NewLine, Log(logger => logger.Warning(exception, "message")));
         }
 
         [Fact]

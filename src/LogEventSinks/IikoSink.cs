@@ -22,19 +22,19 @@ namespace Plugin.Extension.LogEventSinks
         public void Emit(LogEvent logEvent)
         {
             var renderMessage = logEvent.RenderMessage(_formatProvider);
-            // Only Error events that carry an exception pass it on; every other level is logged as
-            // message text alone.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Only Error and Fatal events that carry an exception pass it on; every other level is
+            // logged as message text alone.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 Resto.Front.Api.PluginContext.Log.Error(renderMessage, logEvent.Exception);
             }
 
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 Resto.Front.Api.PluginContext.Log.Error(renderMessage);
             }
             
-            else if (logEvent.Level == LogEventLevel.Information)
+            else if (logEvent.Level <= LogEventLevel.Information)
             {
                 Resto.Front.Api.PluginContext.Log.Info(renderMessage);
             }
