@@ -1,7 +1,4 @@
 using System;
-using Plugin.Extension;
-using Serilog;
-using Serilog.Configuration;
 using Serilog.Core;
 using Serilog.Events;
 
